@@ -58,14 +58,14 @@ sealed class _SmallBasicProgram
         reply = TextWindow.Read();
         TextWindow.WriteLine("What time is it?");
         time = TextWindow.Read();
-        // Both checks are strict, so when Clock.Hour is exactly 12 neither line is printed. The
-        // time the user typed is never compared with the clock.
+        // Before 12 the morning line is printed, from 12 on the lunch line. The time the user
+        // typed is never compared with the clock.
         if ((Clock.Hour < 12))
         {
             TextWindow.WriteLine("It's still morning! Why did you wake me up? You should've woken me up at lunchtime.");
         }
         
-        if ((Clock.Hour > 12))
+        if ((Clock.Hour > 11))
         {
             TextWindow.WriteLine("Time for lunch! Yay!");
         }
