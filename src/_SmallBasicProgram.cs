@@ -165,7 +165,7 @@ sealed class _SmallBasicProgram
         reply = TextWindow.Read();
         TextWindow.WriteLine(("And you\'ll be " 
                         + (answer + (" in 5 years. Time flies. What do you think you would you have done by the time that you\'re " 
-                        + (age + "?")))));
+                        + (answer + "?")))));
         reply = TextWindow.Read();
         TextWindow.WriteLine(("You really think so, " 
                         + (name + "?")));

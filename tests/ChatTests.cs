@@ -97,7 +97,7 @@ public class ChatTests
         Assert.Contains("You know, you'll be " + nextYear + " years old next year if you haven't already had your birthday this year... Keep up the good work.", lines);
         Assert.Contains("You were " + tenYearsAgo + " years old ten years ago. I bet a lot has changed.", lines);
         Assert.Contains("Half your age would be about " + half + " years old, eh? What were you like back then", lines);
-        Assert.Contains("And you'll be " + inFiveYears + " in 5 years. Time flies. What do you think you would you have done by the time that you're " + age + "?", lines);
+        Assert.Contains("And you'll be " + inFiveYears + " in 5 years. Time flies. What do you think you would you have done by the time that you're " + inFiveYears + "?", lines);
     }
 
     [Fact]
