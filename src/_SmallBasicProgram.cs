@@ -6,7 +6,6 @@ using Microsoft.SmallBasic.Library;
 /// </summary>
 sealed class _SmallBasicProgram
 {
-    //Fields
     private static Primitive reply;
     
     private static Primitive time;
@@ -37,7 +36,6 @@ sealed class _SmallBasicProgram
     
     private static Primitive halfyouragefloor;
     
-    //Methods
      internal static void _Main()
     {
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
